@@ -35,8 +35,11 @@ namespace UsbNfcBasicDeviceProgramming
             this.ButtonConnect = new System.Windows.Forms.Button();
             this.GroupBoxFirmware = new System.Windows.Forms.GroupBox();
             this.LabelFirmware = new System.Windows.Forms.Label();
+            this.ButtonGetFirmware = new System.Windows.Forms.Button();
             this.RichTextBoxLogs = new System.Windows.Forms.RichTextBox();
             this.ButtonQuit = new System.Windows.Forms.Button();
+            this.ButtonClear = new System.Windows.Forms.Button();
+            this.ButtonReset = new System.Windows.Forms.Button();
             this.LabelLogs = new System.Windows.Forms.Label();
             this.cmbxFormat = new System.Windows.Forms.ComboBox();
             this.cbxReversed = new System.Windows.Forms.CheckBox();
@@ -106,6 +109,7 @@ namespace UsbNfcBasicDeviceProgramming
             // 
             // GroupBoxFirmware
             // 
+            this.GroupBoxFirmware.Controls.Add(this.ButtonGetFirmware);
             this.GroupBoxFirmware.Controls.Add(this.LabelFirmware);
             this.GroupBoxFirmware.Location = new System.Drawing.Point(12, 118);
             this.GroupBoxFirmware.Name = "GroupBoxFirmware";
@@ -124,6 +128,16 @@ namespace UsbNfcBasicDeviceProgramming
             this.LabelFirmware.TabIndex = 38;
             this.LabelFirmware.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
+            // ButtonGetFirmware
+            // 
+            this.ButtonGetFirmware.Location = new System.Drawing.Point(133, 58);
+            this.ButtonGetFirmware.Name = "ButtonGetFirmware";
+            this.ButtonGetFirmware.Size = new System.Drawing.Size(120, 26);
+            this.ButtonGetFirmware.TabIndex = 0;
+            this.ButtonGetFirmware.Text = "Get Firmware";
+            this.ButtonGetFirmware.UseVisualStyleBackColor = true;
+            this.ButtonGetFirmware.Click += new System.EventHandler(this.ButtonGetFirmware_Click);
+            // 
             // RichTextBoxLogs
             // 
             this.RichTextBoxLogs.Location = new System.Drawing.Point(735, 250);
@@ -141,6 +155,26 @@ namespace UsbNfcBasicDeviceProgramming
             this.ButtonQuit.Text = "Quit";
             this.ButtonQuit.UseVisualStyleBackColor = true;
             this.ButtonQuit.Click += new System.EventHandler(this.ButtonQuit_Click);
+            // 
+            // ButtonClear
+            // 
+            this.ButtonClear.Location = new System.Drawing.Point(856, 526);
+            this.ButtonClear.Name = "ButtonClear";
+            this.ButtonClear.Size = new System.Drawing.Size(85, 26);
+            this.ButtonClear.TabIndex = 10;
+            this.ButtonClear.Text = "Clear";
+            this.ButtonClear.UseVisualStyleBackColor = true;
+            this.ButtonClear.Click += new System.EventHandler(this.ButtonClear_Click);
+            // 
+            // ButtonReset
+            // 
+            this.ButtonReset.Location = new System.Drawing.Point(947, 526);
+            this.ButtonReset.Name = "ButtonReset";
+            this.ButtonReset.Size = new System.Drawing.Size(85, 26);
+            this.ButtonReset.TabIndex = 11;
+            this.ButtonReset.Text = "Reset";
+            this.ButtonReset.UseVisualStyleBackColor = true;
+            this.ButtonReset.Click += new System.EventHandler(this.ButtonReset_Click);
             // 
             // LabelLogs
             // 
@@ -428,6 +462,8 @@ namespace UsbNfcBasicDeviceProgramming
             this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1135, 564);
+            this.Controls.Add(this.ButtonReset);
+            this.Controls.Add(this.ButtonClear);
             this.Controls.Add(this.grpReaderConfig);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.BtnSend);
@@ -470,6 +506,9 @@ namespace UsbNfcBasicDeviceProgramming
         private System.Windows.Forms.Label LabelFirmware;
         private System.Windows.Forms.RichTextBox RichTextBoxLogs;
         private System.Windows.Forms.Button ButtonQuit;
+        private System.Windows.Forms.Button ButtonClear;
+        private System.Windows.Forms.Button ButtonReset;
+        private System.Windows.Forms.Button ButtonGetFirmware;
         private System.Windows.Forms.Label LabelLogs;
         private System.Windows.Forms.ComboBox cmbxFormat;
         private System.Windows.Forms.CheckBox cbxReversed;

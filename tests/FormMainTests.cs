@@ -106,6 +106,57 @@ namespace UsbNfcBasicDeviceProgramming.Tests
         }
 
         [Fact]
+        public void GetFirmwareReadsTheFirmwareAgain()
+        {
+            using (FormMain form = ShowForm())
+            {
+                Click(form, "ButtonConnect");
+                Get<Label>(form, "LabelFirmware").Text = "";
+                Get<RichTextBox>(form, "RichTextBoxLogs").Clear();
+
+                Click(form, "ButtonGetFirmware");
+
+                Assert.Equal("STUB-KBD-READER-V1.00", Get<Label>(form, "LabelFirmware").Text);
+                Assert.Contains("<< E0 00 00 18 00", Get<RichTextBox>(form, "RichTextBoxLogs").Text);
+            }
+        }
+
+        [Fact]
+        public void ClearEmptiesTheLog()
+        {
+            using (FormMain form = ShowForm())
+            {
+                Click(form, "ButtonClear");
+
+                Assert.Equal("", Get<RichTextBox>(form, "RichTextBoxLogs").Text);
+            }
+        }
+
+        [Fact]
+        public void ResetStartsTheFormOver()
+        {
+            using (FormMain form = ShowForm())
+            {
+                Click(form, "ButtonConnect");
+
+                StandIn.SetReaders("Reader A");
+                try
+                {
+                    Click(form, "ButtonReset");
+                }
+                finally
+                {
+                    StandIn.SetReaders(null);
+                }
+
+                Assert.True(Get<Button>(form, "ButtonConnect").Enabled);
+                Assert.False(Get<GroupBox>(form, "GroupBoxFirmware").Enabled);
+                Assert.False(Get<GroupBox>(form, "grpReaderConfig").Enabled);
+                Assert.Equal(new[] { "Reader A" }, Get<ComboBox>(form, "cmbxReader").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void QuitClosesTheForm()
         {
             FormMain form = ShowForm();
