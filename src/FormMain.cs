@@ -46,7 +46,7 @@ namespace UsbNfcBasicDeviceProgramming
 
             
             // Any failure here leaves Connect disabled, including an empty reader list where
-            // setting SelectedIndex to 0 throws. The success line below is still logged.
+            // setting SelectedIndex to 0 throws. The failure is logged in place of the success line.
             try
             {
                 // Get Readers.
@@ -63,9 +63,10 @@ namespace UsbNfcBasicDeviceProgramming
 
                 ButtonConnect.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                addErrMsgToLog("List reader failed.\r\n" + ex.Message);
+                return;
             }
 
             addMsgToLog("Initialize Success\r\n");
@@ -516,7 +517,8 @@ namespace UsbNfcBasicDeviceProgramming
 
                 enableDisableGroupBox(true);
 
-                // Connect stays enabled after any failure above, so the user can retry.
+                // Connect stays enabled after any failure above, and the handlers below release the
+                // connection, so the user can retry.
                 ButtonConnect.Enabled = false;
 
                 // SET TRUE TO THE deviececonnected
@@ -524,10 +526,12 @@ namespace UsbNfcBasicDeviceProgramming
             }
             catch (Acs.PcscException ex)
             {	
+                _nfcReader.disconnect();
                 showPcscException(ex.Message);
             }
             catch (Exception ex)
             {
+                _nfcReader.disconnect();
                 showSystemException(ex.Message);
             }
         }
@@ -586,69 +590,88 @@ namespace UsbNfcBasicDeviceProgramming
   
         private void BtnSend_Click(object sender, EventArgs e)
         {
-            // Unlike the buzzer byte, the output format byte is rebuilt from zero, so any bit the
-            // form does not drive is sent as 0.
-            C2_OutputFormat = 0;
-            C2_OutputOrder = 0;
+            // Every setting is sent, so nothing is written while any combo box has no selection.
+            if (0 > cmbxFormat.SelectedIndex || 0 > cmbxKBLayout.SelectedIndex || 0 > cmbxCharStart.SelectedIndex ||
+                0 > cmbxCharBetween.SelectedIndex || 0 > cmbxCharEnd.SelectedIndex || 0 > cmbxHostInterface.SelectedIndex)
+            {
+                showWarningMessage("Please select every keyboard output setting");
+                return;
+            }
 
-            if (cbxReversed.Checked)
-                C2_OutputOrder = 1;
-            if (cbxCapLock.Checked)
-                C2_OutputFormat |= DEFAULT_FWVERSION;
-            if (cbx4UIDOnly.Checked == false)
-                C2_OutputFormat |= 0x20;
-            if (cbxRemoveLeading0s.Checked)
-                C2_OutputFormat |= 0x40;
+            try
+            {
+                // Unlike the buzzer byte, the output format byte is rebuilt from zero, so any bit the
+                // form does not drive is sent as 0.
+                C2_OutputFormat = 0;
+                C2_OutputOrder = 0;
 
-            uint outputformat_index;
-            outputformat_index = (uint)cmbxFormat.SelectedIndex;
+                if (cbxReversed.Checked)
+                    C2_OutputOrder = 1;
+                if (cbxCapLock.Checked)
+                    C2_OutputFormat |= DEFAULT_FWVERSION;
+                if (cbx4UIDOnly.Checked == false)
+                    C2_OutputFormat |= 0x20;
+                if (cbxRemoveLeading0s.Checked)
+                    C2_OutputFormat |= 0x40;
 
-            // Low nibble is the format index. For example, Caps Lock on, all UID lengths and
-            // "8H-8H" (index 4) give 0x10 | 0x20 | 0x04 = 0x34.
-            C2_OutputFormat |= outputformat_index & 0xF;
+                uint outputformat_index;
+                outputformat_index = (uint)cmbxFormat.SelectedIndex;
 
-            _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
+                // Low nibble is the format index. For example, Caps Lock on, all UID lengths and
+                // "8H-8H" (index 4) give 0x10 | 0x20 | 0x04 = 0x34.
+                C2_OutputFormat |= outputformat_index & 0xF;
 
-            uint layout_index = (uint)cmbxKBLayout.SelectedIndex;
-            // Combo entry 2 is stored on the reader as layout value 3. Reading maps 3 back to
-            // entry 2.
-            if (layout_index == 2)
-                layout_index = 3;
-            _nfcReader.sendC2KeyboardLayout((byte)layout_index);
+                _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
 
-            uint charstart_index, charbetween_index, charend_index;
-            charstart_index = (uint)cmbxCharStart.SelectedIndex;
-            charbetween_index = (uint)cmbxCharBetween.SelectedIndex;
-            charend_index = (uint)cmbxCharEnd.SelectedIndex;
+                uint layout_index = (uint)cmbxKBLayout.SelectedIndex;
+                // Combo entry 2 is stored on the reader as layout value 3. Reading maps 3 back to
+                // entry 2.
+                if (layout_index == 2)
+                    layout_index = 3;
+                _nfcReader.sendC2KeyboardLayout((byte)layout_index);
+
+                uint charstart_index, charbetween_index, charend_index;
+                charstart_index = (uint)cmbxCharStart.SelectedIndex;
+                charbetween_index = (uint)cmbxCharBetween.SelectedIndex;
+                charend_index = (uint)cmbxCharEnd.SelectedIndex;
   
-            _nfcReader.SendC2Characters2Add(CharStartTable[charstart_index], CharBetweenTable[charbetween_index], CharBetweenTable[charend_index]);
+                _nfcReader.SendC2Characters2Add(CharStartTable[charstart_index], CharBetweenTable[charbetween_index], CharBetweenTable[charend_index]);
 
-            C2_Host_Mode = (uint)cmbxHostInterface.SelectedIndex;
+                C2_Host_Mode = (uint)cmbxHostInterface.SelectedIndex;
             
-            _nfcReader.sendC2HostMode((byte)C2_Host_Mode);
+                _nfcReader.sendC2HostMode((byte)C2_Host_Mode);
 
-            // Read-modify-write. Only bits 0x08 and 0x10 change, and every other bit keeps what
-            // was read at connect, or 0xFB if nothing was read. For example, 0xFB with both boxes
-            // unchecked gives 0xF3, then 0xE3.
-            if (cbxBuzzerOn.Checked)
-                C2_BuzzerLEDCtrl |= 0x08;
-            else
-            {
-                // Computed as uint so the AND keeps every other bit, and the byte cast below takes
-                // the low 8 bits.
-                uint val = ~0x08U;
-                C2_BuzzerLEDCtrl &= val;
-            }
+                // Read-modify-write. Only bits 0x08 and 0x10 change, and every other bit keeps what
+                // was read at connect, or 0xFB if nothing was read. For example, 0xFB with both boxes
+                // unchecked gives 0xF3, then 0xE3.
+                if (cbxBuzzerOn.Checked)
+                    C2_BuzzerLEDCtrl |= 0x08;
+                else
+                {
+                    // Computed as uint so the AND keeps every other bit, and the byte cast below takes
+                    // the low 8 bits.
+                    uint val = ~0x08U;
+                    C2_BuzzerLEDCtrl &= val;
+                }
                 
-            if (cbxBuzzerOnRemove.Checked)
-                C2_BuzzerLEDCtrl |= DEFAULT_FWVERSION;
-            else
-            {
-                uint val2 = ~DEFAULT_FWVERSION;
-                C2_BuzzerLEDCtrl &= val2;
+                if (cbxBuzzerOnRemove.Checked)
+                    C2_BuzzerLEDCtrl |= DEFAULT_FWVERSION;
+                else
+                {
+                    uint val2 = ~DEFAULT_FWVERSION;
+                    C2_BuzzerLEDCtrl &= val2;
 
+                }
+                _nfcReader.sendC2BuzzerLEDCtrl((byte)C2_BuzzerLEDCtrl);
             }
-            _nfcReader.sendC2BuzzerLEDCtrl((byte)C2_BuzzerLEDCtrl);
+            catch (Acs.PcscException ex)
+            {
+                showPcscException(ex.Message);
+            }
+            catch (Exception ex)
+            {
+                showSystemException(ex.Message);
+            }
         }
   }
 }

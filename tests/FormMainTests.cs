@@ -23,6 +23,23 @@ namespace UsbNfcBasicDeviceProgramming.Tests
             Get<Button>(form, name).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks the button and closes the message box that the click opens.
+        /// </summary>
+        private static void ClickPastMessageBox(Form form, string name)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToArray())
+                        open.Close();
+                };
+                timer.Start();
+                Click(form, name);
+            }
+        }
+
         [Fact]
         public void LoadAndRefreshListTheStandInReaders()
         {
@@ -102,6 +119,29 @@ namespace UsbNfcBasicDeviceProgramming.Tests
                 Assert.False(Get<CheckBox>(form, "cbxBuzzerOn").Checked);
                 Assert.True(Get<CheckBox>(form, "cbxBuzzerOnRemove").Checked);
                 Assert.Equal(0, Get<ComboBox>(form, "cmbxHostInterface").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void ApplyReportsAFailedWriteAndWritesNothingWithoutASelection()
+        {
+            using (FormMain form = ShowForm())
+            {
+                Click(form, "ButtonConnect");
+                RichTextBox log = Get<RichTextBox>(form, "RichTextBoxLogs");
+                Get<ComboBox>(form, "cmbxCharEnd").SelectedIndex = -1;
+                log.Clear();
+
+                ClickPastMessageBox(form, "BtnSend");
+
+                Assert.DoesNotContain("<<", log.Text);
+
+                Get<ComboBox>(form, "cmbxCharEnd").SelectedIndex = 0;
+                Click(form, "ButtonReset");
+
+                ClickPastMessageBox(form, "BtnSend");
+
+                Assert.Contains("SCardControl failed", log.Text);
             }
         }
 
