@@ -13,10 +13,6 @@ namespace UsbNfcBasicDeviceProgramming
         private uint C2_KeyboardLayout;
         private uint C2_CharStart, C2_CharBetween, C2_CharEnd;
         private uint C2_Host_Mode;
-        /// <summary>
-        /// The same 0x10 value also serves as the Caps Lock bit of the output format byte and as
-        /// the card-removal buzzer bit, so changing this constant changes those masks too.
-        /// </summary>
         private const uint DEFAULT_FWVERSION = 0x10;
 
 
@@ -407,7 +403,7 @@ namespace UsbNfcBasicDeviceProgramming
                         cbxReversed.Checked = false;
 
                     // 0x10 set means Caps Lock.
-                    if ((C2_OutputFormat & DEFAULT_FWVERSION) != 0)
+                    if ((C2_OutputFormat & 0x10) != 0)
                         cbxCapLock.Checked = true;
                     else
                         cbxCapLock.Checked = false;
@@ -497,7 +493,7 @@ namespace UsbNfcBasicDeviceProgramming
                     else
                         cbxBuzzerOn.Checked = false;
 
-                    if ((C2_BuzzerLEDCtrl & DEFAULT_FWVERSION) == DEFAULT_FWVERSION)
+                    if ((C2_BuzzerLEDCtrl & 0x10) == 0x10)
                         cbxBuzzerOnRemove.Checked = true;
                     else
                         cbxBuzzerOnRemove.Checked = false;
@@ -608,7 +604,7 @@ namespace UsbNfcBasicDeviceProgramming
                 if (cbxReversed.Checked)
                     C2_OutputOrder = 1;
                 if (cbxCapLock.Checked)
-                    C2_OutputFormat |= DEFAULT_FWVERSION;
+                    C2_OutputFormat |= 0x10;
                 if (cbx4UIDOnly.Checked == false)
                     C2_OutputFormat |= 0x20;
                 if (cbxRemoveLeading0s.Checked)
@@ -655,10 +651,10 @@ namespace UsbNfcBasicDeviceProgramming
                 }
                 
                 if (cbxBuzzerOnRemove.Checked)
-                    C2_BuzzerLEDCtrl |= DEFAULT_FWVERSION;
+                    C2_BuzzerLEDCtrl |= 0x10;
                 else
                 {
-                    uint val2 = ~DEFAULT_FWVERSION;
+                    uint val2 = ~0x10U;
                     C2_BuzzerLEDCtrl &= val2;
 
                 }
