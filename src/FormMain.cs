@@ -382,8 +382,7 @@ namespace UsbNfcBasicDeviceProgramming
 
                 LabelFirmware.Text = strFirmwareVersion;
 
-                int firmwareLength = strFirmwareVersion.Length;
-                string tail = strFirmwareVersion.Substring(firmwareLength - 4, 2);
+                string tail = strFirmwareVersion.Substring(strFirmwareVersion.Length - 4, 2);
                
 
                 initSettingUI();
@@ -610,12 +609,9 @@ namespace UsbNfcBasicDeviceProgramming
                 if (cbxRemoveLeading0s.Checked)
                     C2_OutputFormat |= 0x40;
 
-                uint outputformat_index;
-                outputformat_index = (uint)cmbxFormat.SelectedIndex;
-
                 // Low nibble is the format index. For example, Caps Lock on, all UID lengths and
                 // "8H-8H" (index 4) give 0x10 | 0x20 | 0x04 = 0x34.
-                C2_OutputFormat |= outputformat_index & 0xF;
+                C2_OutputFormat |= (uint)cmbxFormat.SelectedIndex & 0xF;
 
                 _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
 
@@ -626,12 +622,7 @@ namespace UsbNfcBasicDeviceProgramming
                     layout_index = 3;
                 _nfcReader.sendC2KeyboardLayout((byte)layout_index);
 
-                uint charstart_index, charbetween_index, charend_index;
-                charstart_index = (uint)cmbxCharStart.SelectedIndex;
-                charbetween_index = (uint)cmbxCharBetween.SelectedIndex;
-                charend_index = (uint)cmbxCharEnd.SelectedIndex;
-  
-                _nfcReader.SendC2Characters2Add(CharStartTable[charstart_index], CharBetweenTable[charbetween_index], CharBetweenTable[charend_index]);
+                _nfcReader.SendC2Characters2Add(CharStartTable[cmbxCharStart.SelectedIndex], CharBetweenTable[cmbxCharBetween.SelectedIndex], CharBetweenTable[cmbxCharEnd.SelectedIndex]);
 
                 C2_Host_Mode = (uint)cmbxHostInterface.SelectedIndex;
             
@@ -644,18 +635,16 @@ namespace UsbNfcBasicDeviceProgramming
                     C2_BuzzerLEDCtrl |= 0x08;
                 else
                 {
-                    // Computed as uint so the AND keeps every other bit, and the byte cast below takes
+                    // ~0x08U is a uint, so the AND keeps every other bit, and the byte cast below takes
                     // the low 8 bits.
-                    uint val = ~0x08U;
-                    C2_BuzzerLEDCtrl &= val;
+                    C2_BuzzerLEDCtrl &= ~0x08U;
                 }
                 
                 if (cbxBuzzerOnRemove.Checked)
                     C2_BuzzerLEDCtrl |= 0x10;
                 else
                 {
-                    uint val2 = ~0x10U;
-                    C2_BuzzerLEDCtrl &= val2;
+                    C2_BuzzerLEDCtrl &= ~0x10U;
 
                 }
                 _nfcReader.sendC2BuzzerLEDCtrl((byte)C2_BuzzerLEDCtrl);
