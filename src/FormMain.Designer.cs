@@ -95,7 +95,7 @@ namespace UsbNfcBasicDeviceProgramming
             this.ButtonRefresh.TabIndex = 2;
             this.ButtonRefresh.Text = "Refresh";
             this.ButtonRefresh.UseVisualStyleBackColor = true;
-            this.ButtonRefresh.Click += new System.EventHandler(this.ButtonInitialize_Click);
+            this.ButtonRefresh.Click += new System.EventHandler(this.ButtonRefresh_Click);
             // 
             // ButtonConnect
             // 

@@ -318,7 +318,7 @@ namespace UsbNfcBasicDeviceProgramming
                 return 0;
         }
 
-        private void ButtonInitialize_Click(object sender, EventArgs e)
+        private void ButtonRefresh_Click(object sender, EventArgs e)
         {
             try
             {
